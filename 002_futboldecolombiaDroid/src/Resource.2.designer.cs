@@ -1,0 +1,16 @@
+namespace futboldecolombia.Droid {
+	
+	
+	public partial class Resource {
+		
+		public partial class Color {
+			
+			static Color() {
+				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
+			}
+			
+			private Color() {
+			}
+		}
+	}
+}
