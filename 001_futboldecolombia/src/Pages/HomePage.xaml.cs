@@ -61,7 +61,7 @@ namespace futboldecolombia.Pages
             page.Title = AppResources.Positions;
             // The page is only built and titled here; whoever subscribes to "HomeButtonClicked" on
             // the App does the navigation.
-            MessagingCenter.Send((App)Xamarin.Forms.Application.Current, "HomeButtonClicked", page);
+            MessagingCenter.Send<App, Page>((App)Xamarin.Forms.Application.Current, "HomeButtonClicked", page);
         }
 
 
@@ -69,7 +69,7 @@ namespace futboldecolombia.Pages
         {
             ScorersPage page = new ScorersPage();
             page.Title = AppResources.Scorers;
-            MessagingCenter.Send((App)Xamarin.Forms.Application.Current, "HomeButtonClicked", page);
+            MessagingCenter.Send<App, Page>((App)Xamarin.Forms.Application.Current, "HomeButtonClicked", page);
         }
 
 
@@ -77,7 +77,7 @@ namespace futboldecolombia.Pages
         {
             RoundPage page = new RoundPage();
             page.Title = AppResources.Round;
-            MessagingCenter.Send((App)Xamarin.Forms.Application.Current, "HomeButtonClicked", page);
+            MessagingCenter.Send<App, Page>((App)Xamarin.Forms.Application.Current, "HomeButtonClicked", page);
         }
     }
 }
