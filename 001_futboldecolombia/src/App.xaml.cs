@@ -44,7 +44,7 @@ namespace futboldecolombia
             MessagingCenter.Subscribe<App, Page>(this, "HomeButtonClicked", async (sender, page) =>
             {
                 await ((MainNavPage)MainPage).Detail.Navigation.PushAsync(page);
-            });
+            }, this);
         }
     }
 }

@@ -94,7 +94,7 @@ namespace Android.App
                 choosing = null;
             else if (main.Navigation.ModalStack.Count > 0)
                 main.Navigation.PopModalAsync();
-            else if (main is MasterDetailPage menuPage && menuPage.IsPresented)
+            else if (main is FlyoutPage menuPage && menuPage.IsPresented)
                 menuPage.IsPresented = false;
             else
                 return main.SendBackButtonPressed();
@@ -105,8 +105,8 @@ namespace Android.App
         {
             Page main = Xamarin.Forms.Application.Current.MainPage;
             Page page = main.Navigation.ModalStack.LastOrDefault() ?? main;
-            if (page is MasterDetailPage menuPage)
-                page = menuPage.IsPresented ? menuPage.Master : menuPage.Detail;
+            if (page is FlyoutPage menuPage)
+                page = menuPage.IsPresented ? menuPage.Flyout : menuPage.Detail;
             if (page is NavigationPage navigationPage)
                 page = navigationPage.CurrentPage;
             return page;
