@@ -111,7 +111,7 @@ namespace futboldecolombia.Tests
             Launcher.Start();
             Application.Current.Properties["timezone"] = "America/Lima";
             Tap("Round");
-            Assert.All(Find<ActivityIndicator>(DetailPage), loader => Assert.True(loader.IsRunning));
+            Assert.Equal(3, Find<ActivityIndicator>(DetailPage).Count(loader => loader.IsRunning));
 
             string shown = screen.Show();
 
