@@ -52,21 +52,22 @@ namespace Android.App
             var lines = new List<string>();
             if (choosing != null)
             {
-                AddTitle(lines, choosing.Title);
-                foreach (object item in choosing.ItemsSource)
+                Picker picker = choosing;
+                AddTitle(lines, picker.Title);
+                foreach (object item in picker.ItemsSource)
                 {
-                    Picker picker = choosing;
                     int index = taps.Count;
                     lines.Add(Tappable(item.ToString(), () => picker.SelectedIndex = index));
                 }
-                return string.Join(Environment.NewLine, lines) + Environment.NewLine + Environment.NewLine;
             }
-
-            Page page = CurrentPage();
-            AddTitle(lines, page.Title);
-            foreach (ToolbarItem item in page.ToolbarItems)
-                lines.Add(Tappable("toolbar " + FileName(item.IconImageSource), ((IMenuItemController)item).Activate));
-            Add(lines, page);
+            else
+            {
+                Page page = CurrentPage();
+                AddTitle(lines, page.Title);
+                foreach (ToolbarItem item in page.ToolbarItems)
+                    lines.Add(Tappable("toolbar " + FileName(item.IconImageSource), ((IMenuItemController)item).Activate));
+                Add(lines, page);
+            }
             return string.Join(Environment.NewLine, lines) + Environment.NewLine + Environment.NewLine;
         }
 
@@ -144,11 +145,10 @@ namespace Android.App
                 case ListView listView:
                     AddRows(lines, listView);
                     return;
-                case View view when view.GestureRecognizers.OfType<TapGestureRecognizer>().Any():
+                case View view when view.GestureRecognizers.OfType<TapGestureRecognizer>().FirstOrDefault() is TapGestureRecognizer recognizer:
                     var tapped = new List<string>();
                     foreach (Element child in ((IElementController)view).LogicalChildren)
                         Add(tapped, child);
-                    var recognizer = view.GestureRecognizers.OfType<TapGestureRecognizer>().First();
                     lines.Add(Tappable(string.Join("  ", tapped), () => recognizer.SendTapped(view)));
                     return;
             }
@@ -164,10 +164,11 @@ namespace Android.App
             var cells = ((ITemplatedItemsView<Cell>)listView).TemplatedItems;
             for (int index = 0; index < cells.Count; index++)
             {
+                Cell cell = cells[index];
                 var row = new List<string>();
-                if (cells[index] is ViewCell viewCell)
+                if (cell is ViewCell viewCell)
                     Add(row, viewCell.View);
-                else if (cells[index] is TextCell textCell)
+                else if (cell is TextCell textCell)
                     row.Add(textCell.Text);
                 string text = string.Join("  ", row);
 
@@ -177,7 +178,6 @@ namespace Android.App
                     continue;
                 }
                 int tappedIndex = index;
-                Cell cell = cells[index];
                 lines.Add(Tappable(text, () => listView.NotifyRowTapped(tappedIndex, cell)));
             }
         }
