@@ -10,7 +10,7 @@ namespace futboldecolombia.Pages
         public ToolbarPage()
         {
             // Only Android gets the menu button.
-            if (Device.RuntimePlatform == "Android")
+            if (Device.RuntimePlatform == Device.Android)
             {
                 toolbarItem = new ToolbarItem();
                 toolbarItem.IconImageSource = "burger.png";
